@@ -19,7 +19,6 @@ namespace DirectDisplayDriving.Tests
 
         public void Dispose()
         {
-            hlavni.Close();
             hlavni.Dispose();
         }
 
