@@ -125,19 +125,20 @@ namespace DirectDisplayDriving
             int i = 0, a = 0, j = 0;
             char[] hex = new char[50];
 
-            // A leading '0' is added only for values 0 to 9, which are single hex digits. Example:
-            // 7 becomes "07".
-            if (num < 10)
+            // A leading '0' is added for values 0 to 15, which are single hex digits. Example:
+            // 12 becomes "0C".
+            if (num < 16)
             { hex[j] = '0'; j++; }
 
             // The digits are collected least significant first, then read back in reverse below.
-            // Example: 44 gives ary = {12, 2}, which is output as "2C".
-            while (num > 0)
+            // Example: 44 gives ary = {12, 2}, which is output as "2C". The loop runs at least
+            // once, so 0 gives the digit '0' and is output as "00".
+            do
             {
                 ary[i] = num % 16;
                 num /= 16;
                 i++; a++;
-            }
+            } while (num > 0);
 
             i = a - 1;
 
@@ -1295,7 +1296,7 @@ namespace DirectDisplayDriving
                     }
 
                     // The checksum is written as hex after ';' in the last three frame positions.
-                    // dec_hex adds a leading '0' only for values below 10, so 7 becomes "07". A
+                    // dec_hex adds a leading '0' for values below 16, so 0x0C (12) becomes "0C". A
                     // value of 0x2C (44) becomes "2C".
                     zero = dec_hex(index_checksum);
                     hlen[BUFF_SIZE - 3] = ';';

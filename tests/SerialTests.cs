@@ -100,6 +100,15 @@ namespace DirectDisplayDriving.Tests
         }
 
         [Fact]
+        public void Checksum_below_0x10_still_has_two_digits()
+        {
+            Connect();
+
+            Assert.Equal(Frame("08,\"ax\",2,03", "0C"), Send_command("08,\"ax\",2,03"));
+            Assert.Equal(Frame("08,\"at\",2,03", "00"), Send_command("08,\"at\",2,03"));
+        }
+
+        [Fact]
         public void Malformed_commands_are_logged_and_not_sent()
         {
             TextBox log = Window.Field<TextBox>(hlavni, "txb_log_viewer");
