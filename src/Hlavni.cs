@@ -90,12 +90,16 @@ namespace DirectDisplayDriving
                     Display_connected = true;
 
                     // The echo is skipped while btn_send_Click is writing a frame, so the two
-                    // writers never interleave on the line.
-                    if (PORT_FREE)
+                    // writers never interleave on the line. The flag is checked and the echo
+                    // written under the lock that btn_send_Click takes to clear it.
+                    lock (Port)
                     {
-                        Port.Write(Connected.ToString());           // Spojeni OK - ECHO
-                        // This blocks only the serial event thread, not the UI.
-                        Thread.Sleep(50);                           // Doba na odezvu
+                        if (PORT_FREE)
+                        {
+                            Port.Write(Connected.ToString());           // Spojeni OK - ECHO
+                            // This blocks only the serial event thread, not the UI.
+                            Thread.Sleep(50);                           // Doba na odezvu
+                        }
                     }
 
                     Actual_state = true;
@@ -227,8 +231,13 @@ namespace DirectDisplayDriving
                 for (int i = 0; i < 4; i++)
                 { hlen[i] = (char)resstr[i]; }
 
-                for (int i = 0; i < 5; i++)
-                { Port.Write(hlen[i].ToString()); }
+                // With the module unplugged the write fails. The window closes all the same.
+                try
+                {
+                    for (int i = 0; i < 5; i++)
+                    { Port.Write(hlen[i].ToString()); }
+                }
+                catch (Exception) { }
 
             }
             if (Port.IsOpen) Port.Close();
@@ -890,8 +899,9 @@ namespace DirectDisplayDriving
                                             // opening quote, and is copied up to the closing
                                             // quote. When the loop ends, err_index_text equals the
                                             // text length minus one. Example: for "Hi" it stops at
-                                            // 1.
-                                            for (err_index_text = 0; err_index_text < TEXT_SIZE; err_index_text++)        // Kopirovani retezce
+                                            // 1. The copy also stops at the end of the input, so a
+                                            // text without its closing quote is rejected below.
+                                            for (err_index_text = 0; (err_index_text < TEXT_SIZE) && ((err_index_text + 4) < txb_manual_command.Text.Length); err_index_text++)        // Kopirovani retezce
                                             {
                                                 Text[err_index_text] = txb_manual_command.Text[err_index_text + 4];
 
@@ -920,8 +930,10 @@ namespace DirectDisplayDriving
                                             // and the comma at 5 + L, which is err_index_text + 6.
                                             // Example: in 08,"Hi",2,03 the comma is at position 7,
                                             // the zoom digit at 8, the next comma at 9 and the
-                                            // colour at 10 and 11.
-                                            if (txb_manual_command.Text[(err_index_text + 6)] != ',')               // Kontrola spravnosti formatu
+                                            // colour at 10 and 11. A command shorter than
+                                            // err_index_text + 11 lacks some of these fields and
+                                            // is rejected before any of them is read.
+                                            if ((txb_manual_command.Text.Length < (err_index_text + 11)) || (txb_manual_command.Text[(err_index_text + 6)] != ','))               // Kontrola spravnosti formatu
                                             {
                                                 txb_log_viewer.Text += "Command code wrong! (',')\r\n";
                                                 function = false;
@@ -996,7 +1008,7 @@ namespace DirectDisplayDriving
 
                                         if (!text_error)
                                         {
-                                            for (err_index_text = 0; err_index_text < TEXT_SIZE; err_index_text++)        // Kopirovani retezce
+                                            for (err_index_text = 0; (err_index_text < TEXT_SIZE) && ((err_index_text + 4) < txb_manual_command.Text.Length); err_index_text++)        // Kopirovani retezce
                                             {
                                                 Text[err_index_text] = txb_manual_command.Text[err_index_text + 4];
 
@@ -1015,7 +1027,7 @@ namespace DirectDisplayDriving
                                                 }
                                             }
 
-                                            if (txb_manual_command.Text[(err_index_text + 6)] != ',')               // Kontrola spravnosti formatu
+                                            if ((txb_manual_command.Text.Length < (err_index_text + 19)) || (txb_manual_command.Text[(err_index_text + 6)] != ','))               // Kontrola spravnosti formatu
                                             {
                                                 txb_log_viewer.Text += "Command code wrong! (',')\r\n";
                                                 function = false;
@@ -1304,14 +1316,23 @@ namespace DirectDisplayDriving
                     hlen[BUFF_SIZE - 1] = zero[1];
 
                     // PORT_FREE must be cleared before the first write and set again only after
-                    // the last one. The receive handler checks it before it echoes.
-                    PORT_FREE = false;
+                    // the last one. The receive handler checks it before it echoes, under the
+                    // same lock, so an echo already begun ends before the frame starts.
+                    lock (Port) { PORT_FREE = false; }
                     
                     // The whole 62-character frame goes out one character at a time, trailing '\0'
                     // padding included. While this runs, PORT_FREE is false, so Port_DataReceived
-                    // does not write its '$' echo into the middle of the frame.
-                    for (int i = 0; i < BUFF_SIZE; i++)
-                    { Port.Write(hlen[i].ToString()); }     //Odeslani dat do displeje
+                    // does not write its '$' echo into the middle of the frame. A failed write,
+                    // e.g. with the module unplugged, is shown in the status bar.
+                    try
+                    {
+                        for (int i = 0; i < BUFF_SIZE; i++)
+                        { Port.Write(hlen[i].ToString()); }     //Odeslani dat do displeje
+                    }
+                    catch (Exception ex)
+                    {
+                        ssWarning.Text = ex.Message;               // Error hlasky
+                    }
                     
                     PORT_FREE = true;
 

@@ -118,7 +118,11 @@ namespace DirectDisplayDriving.Tests
                 { "03,400,100,03", "X1 out of bounds! (Must be 0 - 319)" },
                 { "02;03", "Command code wrong! (',')" },
                 { "08,\"Hi\",0,03", "Zoom number is out of bounds! (Must be 1 -9)" },
-                { "02,16", "Color code wrong! (Must be 0 - 15)" } };
+                { "02,16", "Color code wrong! (Must be 0 - 15)" },
+                { "08,\"Hi there", "Command code wrong! (',')" },
+                { "08,\"Hi there\",2", "Command code wrong! (',')" },
+                { "09,\"Hello World again", "Command code wrong! (',')" },
+                { "09,\"Hello World\",2,080,120", "Command code wrong! (',')" } };
             Connect();
 
             for (int i = 0; i < rejected.GetLength(0); i++)
