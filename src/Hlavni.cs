@@ -97,7 +97,8 @@ namespace DirectDisplayDriving
                         if (PORT_FREE)
                         {
                             Port.Write(Connected.ToString());           // Spojeni OK - ECHO
-                            // This blocks only the serial event thread, not the UI.
+                            // This blocks the serial event thread. A send started meanwhile
+                            // waits for the lock, at most these 50 ms.
                             Thread.Sleep(50);                           // Doba na odezvu
                         }
                     }
