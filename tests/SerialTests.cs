@@ -7,8 +7,8 @@ using Xunit;
 namespace DirectDisplayDriving.Tests
 {
     /// <summary>
-    /// Jobs 2, 3, 4 and 6: the link to the display module, sending and rejecting commands, and the
-    /// close, through the window with the module played on COM3.
+    /// The link to the display module, sending and rejecting commands, and the close, through the
+    /// window with the module played on COM3.
     /// </summary>
     public class SerialTests : IDisposable
     {

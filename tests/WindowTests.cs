@@ -6,7 +6,7 @@ using Xunit;
 namespace DirectDisplayDriving.Tests
 {
     /// <summary>
-    /// Jobs 1 and 5: the start with nothing on COM3, and the command and colour tables.
+    /// The start with nothing on COM3, and the command and colour tables.
     /// </summary>
     public class WindowTests : IDisposable
     {
