@@ -68,7 +68,7 @@ namespace DirectDisplayDriving
 
                 // On IDr the remaining input is discarded and IDw is sent back once. Comm_init
                 // then allows '$' to count as a connection confirmation.
-                if (RecieveCharInt == (int)IDr)
+                if (RecieveCharInt == IDr)
                 {
                     Port.DiscardInBuffer();
                     first_connect = true;
@@ -84,7 +84,7 @@ namespace DirectDisplayDriving
                 // '$' is accepted only after an IDr has been seen. Display_connected is set here
                 // and cleared by the one-second timer, so the board has to keep sending '$' for
                 // the link to stay marked as connected.
-                if ((RecieveCharInt == (int)Connected) && (Comm_init == true))
+                if ((RecieveCharInt == Connected) && (Comm_init == true))
                 {
                     Port.DiscardInBuffer();
                     Display_connected = true;
@@ -171,11 +171,9 @@ namespace DirectDisplayDriving
         {
             this.MaximizeBox = false;                                                   // Zablokovat maximalizaci okna
 
-            string arg;                                                                 // Argument pro start automaticky v pozici
             string[] args = Environment.GetCommandLineArgs();
-            foreach (string arg1 in args)
+            foreach (string arg in args)                                                // Argument pro start automaticky v pozici
             {
-                arg = arg1;
                 // With the "-f" command-line argument the window is centred on the primary screen
                 // and the mouse is moved to its centre.
                 if (arg == "-f")                                                        // Center position start application
@@ -222,15 +220,14 @@ namespace DirectDisplayDriving
             // trailing '\0' follows them.
             char[] hlen = new char[5];
 
-            string resstr = null;
-            resstr = "PE\r\n";
+            string resstr = "PE\r\n";
 
             // This is sent only while the port is open, before it is closed. It tells the board
             // the tool is going away.
             if (Port.IsOpen)
             {
                 for (int i = 0; i < 4; i++)
-                { hlen[i] = (char)resstr[i]; }
+                { hlen[i] = resstr[i]; }
 
                 // With the module unplugged the write fails. The window closes all the same.
                 try
@@ -300,9 +297,7 @@ namespace DirectDisplayDriving
         /// </summary>
         private void btn_send_Click(object sender, EventArgs e)
         {
-            int temp = 40;
-
-            int TEXT_SIZE = temp + 1;
+            int TEXT_SIZE = 40 + 1;
             // BUFF_SIZE = 40 + 1 + 21 = 62. Every frame sent is exactly 62 characters: the command
             // padded with '\0', then ';', then two checksum characters. The length check for
             // commands 9 (58 characters) and 8 (50 characters), plus the leading IDw, keeps the
@@ -1295,7 +1290,7 @@ namespace DirectDisplayDriving
                     // before the ';' at position 59.
                     for (int i = 0; i < resstr.Length; i++)
                     {
-                        hlen[i] = (char)resstr[i];
+                        hlen[i] = resstr[i];
                     }
 
                     // The checksum is an XOR over frame positions 1 to BUFF_SIZE - 4, that is 1 to
@@ -1305,7 +1300,7 @@ namespace DirectDisplayDriving
                     // '1' = 0x30 ^ 0x31 = 0x01.
                     for (int i = 1; i < (BUFF_SIZE - 3); i++)
                     {
-                        index_checksum = index_checksum ^ (int)hlen[i];                 // Checksum
+                        index_checksum = index_checksum ^ hlen[i];                       // Checksum
                     }
 
                     // The checksum is written as hex after ';' in the last three frame positions.
