@@ -218,7 +218,7 @@ namespace DirectDisplayDriving
         {
             // Four characters of "PE\r\n" are copied. The loop below sends all five slots, so a
             // trailing '\0' follows them.
-            char[] hlen = new char[5];
+            char[] frame = new char[5];
 
             string resstr = "PE\r\n";
 
@@ -227,13 +227,13 @@ namespace DirectDisplayDriving
             if (Port.IsOpen)
             {
                 for (int i = 0; i < 4; i++)
-                { hlen[i] = resstr[i]; }
+                { frame[i] = resstr[i]; }
 
                 // With the module unplugged the write fails. The window closes all the same.
                 try
                 {
                     for (int i = 0; i < 5; i++)
-                    { Port.Write(hlen[i].ToString()); }
+                    { Port.Write(frame[i].ToString()); }
                 }
                 catch (Exception) { }
 
@@ -303,9 +303,9 @@ namespace DirectDisplayDriving
             // commands 9 (58 characters) and 8 (50 characters), plus the leading IDw, keeps the
             // command inside positions 0 to 58.
             int BUFF_SIZE = TEXT_SIZE + 21;
-            char[] hlen = new char[BUFF_SIZE];
+            char[] frame = new char[BUFF_SIZE];
             string resstr = null;
-            int cb_state = 0;
+            int command_code = 0;
             int color_code = 0;
             string color_meaning = null;
             int X1 = 0;
@@ -317,7 +317,7 @@ namespace DirectDisplayDriving
             bool text_error = false;
             int err_index_text = 0;
             int index_checksum = 0;
-            char[] zero = new char[2];
+            char[] checksum_hex = new char[2];
             bool function = false;
                
             // Fewer than two characters is rejected before any index is read, because the command
@@ -331,11 +331,11 @@ namespace DirectDisplayDriving
             {
                 // The two-digit command number is built by subtracting '0' (48) from each
                 // character. Example: "05" gives 0 * 10 + 5 = 5.
-                cb_state = (((txb_manual_command.Text[0] - 48) * 10) + (txb_manual_command.Text[1] - 48));                  // Cislo funkce
+                command_code = (((txb_manual_command.Text[0] - 48) * 10) + (txb_manual_command.Text[1] - 48));              // Cislo funkce
 
                 // Only commands 1 to 9 exist. Each has its own fixed or quote-delimited layout
                 // below.
-                if ((cb_state >= 1) && (cb_state <= 9))
+                if ((command_code >= 1) && (command_code <= 9))
                 {
                     function = true;
                 }
@@ -348,7 +348,7 @@ namespace DirectDisplayDriving
 
                 if (function)
                 {
-                    switch (cb_state)
+                    switch (command_code)
                     {
                         case 1:
                             {
@@ -1227,7 +1227,7 @@ namespace DirectDisplayDriving
                
                     // Only for command 1 is color_meaning left out. The other cases use it, and
                     // the colour check above guarantees it has been assigned.
-                    switch (cb_state)
+                    switch (command_code)
                     {
                         case 1:
                             {
@@ -1290,7 +1290,7 @@ namespace DirectDisplayDriving
                     // before the ';' at position 59.
                     for (int i = 0; i < resstr.Length; i++)
                     {
-                        hlen[i] = resstr[i];
+                        frame[i] = resstr[i];
                     }
 
                     // The checksum is an XOR over frame positions 1 to BUFF_SIZE - 4, that is 1 to
@@ -1300,16 +1300,16 @@ namespace DirectDisplayDriving
                     // '1' = 0x30 ^ 0x31 = 0x01.
                     for (int i = 1; i < (BUFF_SIZE - 3); i++)
                     {
-                        index_checksum = index_checksum ^ hlen[i];                       // Checksum
+                        index_checksum = index_checksum ^ frame[i];                      // Checksum
                     }
 
                     // The checksum is written as hex after ';' in the last three frame positions.
                     // dec_hex adds a leading '0' for values below 16, so 0x0C (12) becomes "0C". A
                     // value of 0x2C (44) becomes "2C".
-                    zero = dec_hex(index_checksum);
-                    hlen[BUFF_SIZE - 3] = ';';
-                    hlen[BUFF_SIZE - 2] = zero[0];
-                    hlen[BUFF_SIZE - 1] = zero[1];
+                    checksum_hex = dec_hex(index_checksum);
+                    frame[BUFF_SIZE - 3] = ';';
+                    frame[BUFF_SIZE - 2] = checksum_hex[0];
+                    frame[BUFF_SIZE - 1] = checksum_hex[1];
 
                     // PORT_FREE must be cleared before the first write and set again only after
                     // the last one. The receive handler checks it before it echoes, under the
@@ -1323,7 +1323,7 @@ namespace DirectDisplayDriving
                     try
                     {
                         for (int i = 0; i < BUFF_SIZE; i++)
-                        { Port.Write(hlen[i].ToString()); }     //Odeslani dat do displeje
+                        { Port.Write(frame[i].ToString()); }    //Odeslani dat do displeje
                     }
                     catch (Exception ex)
                     {
